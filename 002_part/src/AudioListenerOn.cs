@@ -1,0 +1,47 @@
+using UnityEngine;
+
+public class AudioListenerOn : MonoBehaviour {
+	
+	/// <summary>
+	/// Hover tints the sprite green by setting red and blue to 0.
+	/// </summary>
+	void OnMouseEnter () {
+		float onR = 0;
+		Color tempR = (this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color;
+		tempR.r = onR;
+		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color = tempR;
+		float onG = 1.0f;
+		Color newColorG = (this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color;
+		newColorG.g = onG;
+		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color = newColorG;
+		float onB = 0;
+		Color newColorB = (this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color;
+		newColorB.b = onB;
+		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color = newColorB;
+	}
+
+	/// <summary>
+	/// Leaving restores white by setting all channels to 1.
+	/// </summary>
+	void OnMouseExit  () {
+		float onR = 1f;
+		Color tempR = (this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color;
+		tempR.r = onR;
+		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color = tempR;
+		float onG = 1.0f;
+		Color newColorG = (this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color;
+		newColorG.g = onG;
+		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color = newColorG;
+		float onB = 1.0f;
+		Color newColorB = (this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color;
+		newColorB.b = onB;
+		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color = newColorB;
+	}
+	
+	/// <summary>
+	/// Restores full global volume.
+	/// </summary>
+	void OnMouseUpAsButton () {
+		AudioListener.volume = 1;
+	}
+}

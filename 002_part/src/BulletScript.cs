@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class BulletScript : MonoBehaviour {
+
+	/// <summary>
+	/// Prefab cloned per shot; its velocity is set along this object's right axis.
+	/// </summary>
+	public Rigidbody2D rocket;
+	public Renderer flash;
+	public float speed = 10f;
+
+	void Start () {
+		flash.renderer.enabled = false;
+	}
+
+	void FireRocket () {
+		Rigidbody2D rocketClone = (Rigidbody2D) Instantiate(rocket, transform.position, transform.rotation);
+		rocketClone.velocity = transform.right * speed;
+	}
+
+	/// <summary>
+	/// Input is polled in FixedUpdate, so a press between physics steps can be missed or the flash
+	/// can stay on for only one step.
+	/// </summary>
+	void FixedUpdate () {
+        if (Input.GetButtonDown("Fire1")) {
+				FireRocket();
+				flash.renderer.enabled = true;
+			} else {
+				flash.renderer.enabled = false;
+			}
+	}
+}
