@@ -7,6 +7,10 @@ namespace ProgressBar.Utils
 	[System.Serializable]
 	public class OnCompleteEvent : UnityEvent {}
 
+	// Interfaces for progress bars that can be moved up or down by a percentage
+	public interface IIncrementable { void IncrementValue(float inc); }
+	public interface IDecrementable { void DecrementValue(float dec); }
+
 
 
     // Class for elements information on progress bar
