@@ -23,7 +23,7 @@ public static class Program {
 		}
 	}
 
-	static void Run (string line) {
+	public static void Run (string line) {
 		string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		string rest = w.Length > 0 ? line.Substring(w[0].Length).Trim() : "";
 		switch (w.Length > 0 ? w[0] : "") {
