@@ -23,21 +23,20 @@ namespace UnityEngine {
 		}
 
 		public static void DontDestroyOnLoad (Object target) {
-			Component part = target as Component;
-			(part ? part.gameObject : (GameObject)target).kept = true;
+			((GameObject)target).kept = true;
 		}
 
-		// Clones the object of the original and its components into the scene, and returns the
+		// Clones the object of the original part, and its parts, into the scene, and returns the
 		// clone's part that matches the original.
 		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation) {
-			Component part = original as Component;
-			GameObject source = part ? part.gameObject : (GameObject)original;
+			Component part = (Component)original;
+			GameObject source = part.gameObject;
 			GameObject clone = new GameObject(source.name + "(Clone)");
 			clone.tag = source.tag;
 			foreach (Component c in source.components.Skip(1)) clone.components.Add(c.Clone(clone));
 			clone.transform.position = position;
 			clone.transform.rotation = rotation;
-			return part ? clone.components[source.components.IndexOf(part)] : clone;
+			return clone.components[source.components.IndexOf(part)];
 		}
 
 		internal virtual void Kill () {
