@@ -59,14 +59,14 @@ namespace UnityEngine {
 				Each("Update");
 				foreach (Routine r in routines.ToArray()) {
 					if (!r.owner || !r.owner.gameObject.active) routines.Remove(r);
-					else if (r.frame < frameCount && r.due <= Time.time + 0.0001f) {
+					else if (r.frame < frameCount && Due(r.due)) {
 						routines.Remove(r);
 						Resume(r);
 					}
 				}
 				Each("LateUpdate");
 				foreach (KeyValuePair<Object, float> d in doomed.ToArray()) {
-					if (d.Value > Time.time + 0.0001f) continue;
+					if (!Due(d.Value)) continue;
 					doomed.Remove(d);
 					if (d.Key) d.Key.Kill();
 				}
@@ -94,7 +94,7 @@ namespace UnityEngine {
 
 		// A and B meet: triggers if either collider is one, else a collision.
 		public static void Touch (GameObject a, GameObject b) {
-			Collider2D ca = a ? a.GetComponent<Collider2D>() : null, cb = b ? b.GetComponent<Collider2D>() : null;
+			Collider2D ca = a.GetComponent<Collider2D>(), cb = b.GetComponent<Collider2D>();
 			if (!ca || !cb || ignored.Contains((ca, cb))) return;
 			if (ca.isTrigger || cb.isTrigger) {
 				Send(a, "OnTriggerEnter2D", cb);
@@ -121,6 +121,11 @@ namespace UnityEngine {
 			foreach (GameObject go in objects.ToArray())
 				if (!go.kept) go.Kill();
 			scenes[scene]();
+		}
+
+		// Times add up in steps of 0.02, so a time counts as reached within a small margin.
+		static bool Due (float time) {
+			return time <= Time.time + 0.0001f;
 		}
 
 		internal static void Doom (Object obj, float t) {
