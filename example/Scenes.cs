@@ -55,6 +55,8 @@ public static class Scenes {
 		car.AddComponent<Collider2D>();
 		CarController drive = car.AddComponent<CarController>();
 		drive.car = drive.raycast = car.transform;
+		drive.distToGround = 2.5f;
+		new GameObject("Ground").AddComponent<Collider2D>();
 		car.AddComponent<crasher>();
 		foreach (string k in new[] { "K1", "K2", "K3" }) new GameObject(k).tag = k;
 

@@ -20,6 +20,7 @@ namespace UnityEngine {
 		static readonly List<Routine> routines = new List<Routine>();
 		static readonly List<KeyValuePair<Object, float>> doomed = new List<KeyValuePair<Object, float>>();
 		static int frameCount;
+		static float fixedTime;
 
 		class Routine {
 			public MonoBehaviour owner;
@@ -51,10 +52,14 @@ namespace UnityEngine {
 				frameCount++;
 				Time.deltaTime = 0.02f * Time.timeScale;
 				Time.time += Time.deltaTime;
-				Each("FixedUpdate");
-				foreach (GameObject go in objects.FindAll(go => go.active)) {
-					Rigidbody2D body = go.GetComponent<Rigidbody2D>();
-					if (body) body.Step(Time.deltaTime);
+				// Physics steps come each fixedDeltaTime of game time, so a slowed frame may have none.
+				while (Due(fixedTime + Time.fixedDeltaTime)) {
+					fixedTime += Time.fixedDeltaTime;
+					Each("FixedUpdate");
+					foreach (GameObject go in objects.FindAll(go => go.active)) {
+						Rigidbody2D body = go.GetComponent<Rigidbody2D>();
+						if (body) body.Step(Time.fixedDeltaTime);
+					}
 				}
 				Each("Update");
 				foreach (Routine r in routines.ToArray()) {

@@ -1,4 +1,4 @@
-// Stand-in for the engine's 2D physics: a plain body with no gravity and no ground shapes.
+// Stand-in for the engine's 2D physics: a plain body with no gravity, and flat ground for rays.
 // Mass and inertia are 1; contacts are reported by the host through Engine.Touch.
 namespace UnityEngine {
 
@@ -36,12 +36,25 @@ namespace UnityEngine {
 
 	public struct RaycastHit2D {
 		public Vector2 point;
+		public Collider2D collider;
 	}
 
 	public static class Physics2D {
-		// There are no ground shapes to hit: every ray misses, and a miss has its point at zero.
+		// A static collider (one with no body) is flat ground through its position. A ray, cast
+		// straight down as the scripts do, hits the highest within its distance; a miss has no
+		// collider and its point at zero.
 		public static RaycastHit2D Raycast (Vector2 origin, Vector2 direction, float distance) {
-			return new RaycastHit2D();
+			RaycastHit2D hit = new RaycastHit2D();
+			foreach (GameObject go in Engine.objects) {
+				Collider2D c = go.GetComponent<Collider2D>();
+				float y = go.transform.position.y;
+				if (!go.active || !c || c.isTrigger || go.GetComponent<Rigidbody2D>() || y > origin.y || y < origin.y - distance) continue;
+				if (!hit.collider || y > hit.point.y) {
+					hit.point = new Vector2(origin.x, y);
+					hit.collider = c;
+				}
+			}
+			return hit;
 		}
 
 		public static void IgnoreCollision (Collider2D collider1, Collider2D collider2) {
