@@ -37,6 +37,14 @@ public class LevelTests {
 	}
 
 	[Fact]
+	public void WDoesNotDriveACarHighAboveTheGround () {
+		Game.Start("Level 1", ("benzin", 20f), ("guc", 1100));
+		Named("Car").transform.position = new Vector3(0, 5, 0);
+		Run("hold W 20");
+		Assert.Equal(0, Body().velocity.magnitude);
+	}
+
+	[Fact]
 	public void WithTheFuelGoneTheGameIsOverAndTheCarStops () {
 		Game.Start("Level 1", ("benzin", 0.1f), ("guc", 1100));
 		Run("hold W 2");
@@ -212,6 +220,10 @@ public class LevelTests {
 		Assert.False(flash.enabled);
 		Run("frames 50");
 		Assert.Null(GameObject.Find("Rocket(Clone)"));
+		Time.timeScale = 0.5f;
+		Run("press Fire1");
+		Run("press Fire1");
+		Assert.Equal(2, Engine.objects.Count(o => o.name == "Rocket(Clone)"));
 	}
 
 	class Spy : MonoBehaviour {

@@ -54,7 +54,7 @@ public class MenuTests {
 		Engine.Send(Named("ExitButton"), "OnMouseDown");
 		Assert.Equal("ExitButton down", Sprite("ExitButton"));
 		Assert.DoesNotContain("Quit", Engine.log);
-		Engine.Send(Named("ExitButton"), "OnMouseUp");
+		Engine.Send(Named("ExitButton"), "OnMouseUpAsButton");
 		Assert.Equal("ExitButton up", Sprite("ExitButton"));
 		Assert.Contains("Quit", Engine.log);
 	}

@@ -11,7 +11,7 @@ public class BackToVehicleSel : MonoBehaviour {
 	/// <summary>
 	/// Resets timeScale to 1 before loading, so the next scene does not start paused.
 	/// </summary>
-	void OnMouseUp () {
+	void OnMouseUpAsButton () {
 		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = UpClick;
 		Time.timeScale = 1; 
 		Application.LoadLevel("VehicleLevelSelector");	

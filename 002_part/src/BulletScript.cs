@@ -19,10 +19,9 @@ public class BulletScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Input is polled in FixedUpdate, so a press between physics steps can be missed or the flash
-	/// can stay on for only one step.
+	/// Input is polled each frame, so every press fires; the flash shows for that frame.
 	/// </summary>
-	void FixedUpdate () {
+	void Update () {
         if (Input.GetButtonDown("Fire1")) {
 				FireRocket();
 				flash.renderer.enabled = true;

@@ -97,8 +97,7 @@ public class CarController : MonoBehaviour {
 			Debug.DrawRay(raycast.position, -Vector2.up * distToGround , Color.red);
 		
 		RaycastHit2D hit = Physics2D.Raycast(raycast.position, -Vector2.up, distToGround);
-		// Distance is negative when the ray hits below the car; on a miss hit.point is zero, so
-		// the result is minus the car's height.
+		// Distance is negative when the ray hits below the car; a miss leaves the car ungrounded.
 		distance = hit.point.y - transform.position.y;
 
 		trigfunction = car.TransformDirection(Vector3.right);
@@ -108,28 +107,27 @@ public class CarController : MonoBehaviour {
 		if (trigfunction.x < 0) on_roof = true; 
 		if (trigfunction.x > 0) on_roof = false;
 		// Exactly -1 keeps the previous grounded state.
-		if (distance < -1) isgrounded = true;
-		if (distance > -1) isgrounded = false;
+		if (hit.collider != null && distance < -1) isgrounded = true;
+		if (hit.collider == null || distance > -1) isgrounded = false;
 		
-		// Both W and S branches also lerp the camera, so holding one key still pulls toward normal
-		// size through the other branch.
+		// W or S lerps the camera toward zoom; only with neither held does it go back to normal.
 		if (isgrounded == true && on_roof != true ) {
 			if (CFInput.GetKey(KeyCode.W)) {
-				rigidbody2D.AddForce(force * power);
+				rigidbody2D.AddForce(force * power * (Time.deltaTime / Time.fixedDeltaTime));
 				UnityEngine.Camera.main.orthographicSize = Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, zoom, Time.deltaTime * smooth);
-			} else {
+			} else if (!CFInput.GetKey(KeyCode.S)) {
 				UnityEngine.Camera.main.orthographicSize = Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, normal, Time.deltaTime * smooth);	
 			}
 			if (CFInput.GetKey(KeyCode.S)) {
-				rigidbody2D.AddForce(force * -reverse);
+				rigidbody2D.AddForce(force * -reverse * (Time.deltaTime / Time.fixedDeltaTime));
 				UnityEngine.Camera.main.orthographicSize = Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, zoom, Time.deltaTime * smooth);
-			} else {
+			} else if (!CFInput.GetKey(KeyCode.W)) {
 				UnityEngine.Camera.main.orthographicSize = Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, normal, Time.deltaTime * smooth);	
 			}
 		}
 		
-		if (CFInput.GetKey(KeyCode.A)) rigidbody2D.AddTorque(7500f);
-		if (CFInput.GetKey(KeyCode.D)) rigidbody2D.AddTorque(-7500f);
+		if (CFInput.GetKey(KeyCode.A)) rigidbody2D.AddTorque(7500f * (Time.deltaTime / Time.fixedDeltaTime));
+		if (CFInput.GetKey(KeyCode.D)) rigidbody2D.AddTorque(-7500f * (Time.deltaTime / Time.fixedDeltaTime));
 	
 		
 		

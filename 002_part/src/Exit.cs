@@ -11,7 +11,7 @@ public class Exit : MonoBehaviour {
 	/// <summary>
 	/// Application.Quit has no effect in the editor.
 	/// </summary>
-	void OnMouseUp () {
+	void OnMouseUpAsButton () {
 		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = UpClick;
 		Application.Quit();
 	}
