@@ -7,17 +7,17 @@ public class AudioListenerOn : MonoBehaviour {
 	/// </summary>
 	void OnMouseEnter () {
 		float onR = 0;
-		Color tempR = (this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color;
+		Color tempR = GetComponent<SpriteRenderer>().color;
 		tempR.r = onR;
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color = tempR;
+		GetComponent<SpriteRenderer>().color = tempR;
 		float onG = 1.0f;
-		Color newColorG = (this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color;
+		Color newColorG = GetComponent<SpriteRenderer>().color;
 		newColorG.g = onG;
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color = newColorG;
+		GetComponent<SpriteRenderer>().color = newColorG;
 		float onB = 0;
-		Color newColorB = (this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color;
+		Color newColorB = GetComponent<SpriteRenderer>().color;
 		newColorB.b = onB;
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color = newColorB;
+		GetComponent<SpriteRenderer>().color = newColorB;
 	}
 
 	/// <summary>
@@ -25,17 +25,17 @@ public class AudioListenerOn : MonoBehaviour {
 	/// </summary>
 	void OnMouseExit  () {
 		float onR = 1f;
-		Color tempR = (this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color;
+		Color tempR = GetComponent<SpriteRenderer>().color;
 		tempR.r = onR;
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color = tempR;
+		GetComponent<SpriteRenderer>().color = tempR;
 		float onG = 1.0f;
-		Color newColorG = (this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color;
+		Color newColorG = GetComponent<SpriteRenderer>().color;
 		newColorG.g = onG;
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color = newColorG;
+		GetComponent<SpriteRenderer>().color = newColorG;
 		float onB = 1.0f;
-		Color newColorB = (this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color;
+		Color newColorB = GetComponent<SpriteRenderer>().color;
 		newColorB.b = onB;
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).color = newColorB;
+		GetComponent<SpriteRenderer>().color = newColorB;
 	}
 	
 	/// <summary>

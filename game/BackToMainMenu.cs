@@ -9,7 +9,7 @@ public class BackToMainMenu : MonoBehaviour {
 	public Sprite UpClick;
 	
 	void OnMouseDown () {
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = DownClick;
+		GetComponent<SpriteRenderer>().sprite = DownClick;
 	}
 	
 	/// <summary>
@@ -17,7 +17,7 @@ public class BackToMainMenu : MonoBehaviour {
 	/// scene.
 	/// </summary>
 	void OnMouseUpAsButton () {
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = UpClick;
+		GetComponent<SpriteRenderer>().sprite = UpClick;
 		Destroy(spawner.gameObject);
 		Destroy(enabler.gameObject);
 		Application.LoadLevel("Main Menu");

@@ -25,7 +25,7 @@ using System.Collections;
 		IEnumerator Start () {
 			bool roof = true;
 			yield return new WaitForSeconds(0.1f);
-			if (isNoTarget == roof ) target = (GameObject.FindWithTag("Player")).transform;
+			if (isNoTarget == roof ) target = GameObject.FindWithTag("Player").transform;
 		}
 
 		void LateUpdate () {

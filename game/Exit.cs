@@ -6,13 +6,13 @@ public class Exit : MonoBehaviour {
 	public Sprite UpClick;
 
 	void OnMouseDown () {
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = DownClick;
+		GetComponent<SpriteRenderer>().sprite = DownClick;
 	}
 	/// <summary>
 	/// Application.Quit has no effect in the editor.
 	/// </summary>
 	void OnMouseUpAsButton () {
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = UpClick;
+		GetComponent<SpriteRenderer>().sprite = UpClick;
 		Application.Quit();
 	}
 }

@@ -6,10 +6,10 @@ public class GFXHigh : MonoBehaviour {
 	public Sprite UpClick;
 	
 	void OnMouseEnter () {
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = DownClick;
+		GetComponent<SpriteRenderer>().sprite = DownClick;
 	}
 	void OnMouseExit  () {
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = UpClick;
+		GetComponent<SpriteRenderer>().sprite = UpClick;
 	}
 	/// <summary>
 	/// Quality index 5 is the highest of Unity's default six levels.

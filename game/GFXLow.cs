@@ -6,10 +6,10 @@ public class GFXLow : MonoBehaviour {
 	public Sprite UpClick;
 	
 	void OnMouseEnter () {
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = DownClick;
+		GetComponent<SpriteRenderer>().sprite = DownClick;
 	}
 	void OnMouseExit  () {
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = UpClick;
+		GetComponent<SpriteRenderer>().sprite = UpClick;
 	}
 		/// <summary>
 		/// Quality index 0 is the lowest level.

@@ -9,14 +9,14 @@ public class LevelSelectionFade : MonoBehaviour {
 	public GameObject target1;
 
 	void OnMouseDown () {
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = DownClick;
+		GetComponent<SpriteRenderer>().sprite = DownClick;
 	}
 	/// <summary>
 	/// Plays a fade in on one panel and a fade out on the other; both objects need those animation
 	/// clips.
 	/// </summary>
 	void OnMouseUpAsButton () {
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = UpClick;
+		GetComponent<SpriteRenderer>().sprite = UpClick;
 		target.animation.Play ("VehicleSelFadeIn");
 		target1.animation.Play ("LevelSelFadeOut");
 	}

@@ -48,14 +48,14 @@ public class Options : MonoBehaviour {
 		
 	}
 	void OnMouseDown () {
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = DownClick;
+		GetComponent<SpriteRenderer>().sprite = DownClick;
 	}
 	/// <summary>
 	/// Fades out the main buttons, fades in the options panel and moves the camera; each object
 	/// needs its clip.
 	/// </summary>
 	void OnMouseUpAsButton () {
-		(this.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = UpClick;
+		GetComponent<SpriteRenderer>().sprite = UpClick;
 		cam.animation.Play("CameraMenuOptions");
 		target.animation.Play ("FadeOut");
 		target1.animation.Play ("FadeOut");
