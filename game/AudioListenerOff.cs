@@ -3,40 +3,25 @@ using UnityEngine;
 public class AudioListenerOff : MonoBehaviour {
 	
 	/// <summary>
-	/// Hover tints the sprite red by setting green and blue to 0; each channel is read and written
-	/// back separately.
+	/// Hover tints the sprite red by setting green and blue to 0.
 	/// </summary>
 	void OnMouseEnter () {
-		float onR = 1.0f;
-		Color tempR = GetComponent<SpriteRenderer>().color;
-		tempR.r = onR;
-		GetComponent<SpriteRenderer>().color = tempR;
-		float onG = 0;
-		Color newColorG = GetComponent<SpriteRenderer>().color;
-		newColorG.g = onG;
-		GetComponent<SpriteRenderer>().color = newColorG;
-		float onB = 0;
-		Color newColorB = GetComponent<SpriteRenderer>().color;
-		newColorB.b = onB;
-		GetComponent<SpriteRenderer>().color = newColorB;
+		Color color = GetComponent<SpriteRenderer>().color;
+		color.r = 1.0f;
+		color.g = 0;
+		color.b = 0;
+		GetComponent<SpriteRenderer>().color = color;
 	}
 
 	/// <summary>
 	/// Leaving restores white by setting all three channels to 1.
 	/// </summary>
 	void OnMouseExit  () {
-		float onR = 1.0f;
-		Color tempR = GetComponent<SpriteRenderer>().color;
-		tempR.r = onR;
-		GetComponent<SpriteRenderer>().color = tempR;
-		float onG = 1.0f;
-		Color newColorG = GetComponent<SpriteRenderer>().color;
-		newColorG.g = onG;
-		GetComponent<SpriteRenderer>().color = newColorG;
-		float onB = 1.0f;
-		Color newColorB = GetComponent<SpriteRenderer>().color;
-		newColorB.b = onB;
-		GetComponent<SpriteRenderer>().color = newColorB;
+		Color color = GetComponent<SpriteRenderer>().color;
+		color.r = 1.0f;
+		color.g = 1.0f;
+		color.b = 1.0f;
+		GetComponent<SpriteRenderer>().color = color;
 	}
 	
 	/// <summary>

@@ -6,36 +6,22 @@ public class AudioListenerOn : MonoBehaviour {
 	/// Hover tints the sprite green by setting red and blue to 0.
 	/// </summary>
 	void OnMouseEnter () {
-		float onR = 0;
-		Color tempR = GetComponent<SpriteRenderer>().color;
-		tempR.r = onR;
-		GetComponent<SpriteRenderer>().color = tempR;
-		float onG = 1.0f;
-		Color newColorG = GetComponent<SpriteRenderer>().color;
-		newColorG.g = onG;
-		GetComponent<SpriteRenderer>().color = newColorG;
-		float onB = 0;
-		Color newColorB = GetComponent<SpriteRenderer>().color;
-		newColorB.b = onB;
-		GetComponent<SpriteRenderer>().color = newColorB;
+		Color color = GetComponent<SpriteRenderer>().color;
+		color.r = 0;
+		color.g = 1.0f;
+		color.b = 0;
+		GetComponent<SpriteRenderer>().color = color;
 	}
 
 	/// <summary>
 	/// Leaving restores white by setting all channels to 1.
 	/// </summary>
 	void OnMouseExit  () {
-		float onR = 1f;
-		Color tempR = GetComponent<SpriteRenderer>().color;
-		tempR.r = onR;
-		GetComponent<SpriteRenderer>().color = tempR;
-		float onG = 1.0f;
-		Color newColorG = GetComponent<SpriteRenderer>().color;
-		newColorG.g = onG;
-		GetComponent<SpriteRenderer>().color = newColorG;
-		float onB = 1.0f;
-		Color newColorB = GetComponent<SpriteRenderer>().color;
-		newColorB.b = onB;
-		GetComponent<SpriteRenderer>().color = newColorB;
+		Color color = GetComponent<SpriteRenderer>().color;
+		color.r = 1f;
+		color.g = 1.0f;
+		color.b = 1.0f;
+		GetComponent<SpriteRenderer>().color = color;
 	}
 	
 	/// <summary>

@@ -23,9 +23,8 @@ using System.Collections;
 		/// isNoTarget is true.
 		/// </summary>
 		IEnumerator Start () {
-			bool roof = true;
 			yield return new WaitForSeconds(0.1f);
-			if (isNoTarget == roof ) target = GameObject.FindWithTag("Player").transform;
+			if (isNoTarget) target = GameObject.FindWithTag("Player").transform;
 		}
 
 		void LateUpdate () {
@@ -34,16 +33,12 @@ using System.Collections;
 		}
 
 		/// <summary>
-		/// X and Y are written in two steps; Z is left untouched so the camera keeps its depth.
+		/// Z is left untouched so the camera keeps its depth.
 		/// </summary>
 		void MoveCamera () {
-			float aX1 = target.position.x + settings.horizontalOffset;
-			Vector3 posX = transform.position;
-			posX.x = aX1;
-			transform.position = posX;
-			float aY1 = target.position.y + settings.verticalOffset;
-			Vector3 posY = transform.position;
-			posY.y = aY1;
-			transform.position = posY;
+			Vector3 position = transform.position;
+			position.x = target.position.x + settings.horizontalOffset;
+			position.y = target.position.y + settings.verticalOffset;
+			transform.position = position;
 		}
 	}

@@ -83,7 +83,6 @@ public class CarController : MonoBehaviour {
 	
 	void  Update (){
 		
-		bool roof = true;
 		//Benzin hesaplamasi devam etmekte
 		if (benzin > 0) benzin -= Time.deltaTime;
 		// Runs every frame once fuel is gone, so the fail flag is written repeatedly.
@@ -93,7 +92,7 @@ public class CarController : MonoBehaviour {
 			PlayerPrefs.SetInt("fail", 1);
 		}
 		
-		if (isRaycastDebug == roof)
+		if (isRaycastDebug)
 			Debug.DrawRay(raycast.position, -Vector2.up * distToGround , Color.red);
 		
 		RaycastHit2D hit = Physics2D.Raycast(raycast.position, -Vector2.up, distToGround);
