@@ -108,25 +108,26 @@ public class CarController : MonoBehaviour {
 		// Exactly -1 keeps the previous grounded state.
 		if (hit.collider != null && distance < -1) isgrounded = true;
 		if (hit.collider == null || distance > -1) isgrounded = false;
+		float stepScale = Time.deltaTime / Time.fixedDeltaTime;
 		
 		// W or S lerps the camera toward zoom; only with neither held does it go back to normal.
 		if (isgrounded == true && on_roof != true ) {
 			if (CFInput.GetKey(KeyCode.W)) {
-				rigidbody2D.AddForce(force * power * (Time.deltaTime / Time.fixedDeltaTime));
+				rigidbody2D.AddForce(force * power * stepScale);
 				UnityEngine.Camera.main.orthographicSize = Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, zoom, Time.deltaTime * smooth);
 			} else if (!CFInput.GetKey(KeyCode.S)) {
 				UnityEngine.Camera.main.orthographicSize = Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, normal, Time.deltaTime * smooth);	
 			}
 			if (CFInput.GetKey(KeyCode.S)) {
-				rigidbody2D.AddForce(force * -reverse * (Time.deltaTime / Time.fixedDeltaTime));
+				rigidbody2D.AddForce(force * -reverse * stepScale);
 				UnityEngine.Camera.main.orthographicSize = Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, zoom, Time.deltaTime * smooth);
 			} else if (!CFInput.GetKey(KeyCode.W)) {
 				UnityEngine.Camera.main.orthographicSize = Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, normal, Time.deltaTime * smooth);	
 			}
 		}
 		
-		if (CFInput.GetKey(KeyCode.A)) rigidbody2D.AddTorque(7500f * (Time.deltaTime / Time.fixedDeltaTime));
-		if (CFInput.GetKey(KeyCode.D)) rigidbody2D.AddTorque(-7500f * (Time.deltaTime / Time.fixedDeltaTime));
+		if (CFInput.GetKey(KeyCode.A)) rigidbody2D.AddTorque(7500f * stepScale);
+		if (CFInput.GetKey(KeyCode.D)) rigidbody2D.AddTorque(-7500f * stepScale);
 	
 		
 		
